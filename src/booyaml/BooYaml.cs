@@ -47,7 +47,7 @@ namespace BooYaml
 		public static object ParseNode(YamlDotNet.RepresentationModel.YamlNode inNode)
 		{
 			object result = null;
-			if ((inNode is YamlDotNet.RepresentationModel.YamlMappingNode))
+			if (inNode is YamlDotNet.RepresentationModel.YamlMappingNode)
 			{
 				var myHash = new PrettyHash();
 				foreach (KeyValuePair<YamlDotNet.RepresentationModel.YamlNode, YamlDotNet.RepresentationModel.YamlNode>  entry1 in (inNode as YamlDotNet.RepresentationModel.YamlMappingNode))
@@ -58,7 +58,7 @@ namespace BooYaml
 			}
 			else
 			{
-				if ((inNode is YamlDotNet.RepresentationModel.YamlSequenceNode))
+				if (inNode is YamlDotNet.RepresentationModel.YamlSequenceNode)
 				{
 					var myList = new List();
 					foreach (YamlDotNet.RepresentationModel.YamlNode node1 in (inNode as YamlDotNet.RepresentationModel.YamlSequenceNode))
@@ -69,7 +69,7 @@ namespace BooYaml
 				}
 				else
 				{
-					if ((inNode is YamlDotNet.RepresentationModel.YamlScalarNode))
+					if (inNode is YamlDotNet.RepresentationModel.YamlScalarNode)
 					{
 						result = (inNode as YamlDotNet.RepresentationModel.YamlScalarNode).Value;
 					}
