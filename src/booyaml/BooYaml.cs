@@ -50,9 +50,9 @@ namespace BooYaml
 			if (inNode is YamlDotNet.RepresentationModel.YamlMappingNode)
 			{
 				var myHash = new PrettyHash();
-				foreach (KeyValuePair<YamlDotNet.RepresentationModel.YamlNode, YamlDotNet.RepresentationModel.YamlNode>  entry1 in (inNode as YamlDotNet.RepresentationModel.YamlMappingNode))
+				foreach (KeyValuePair<YamlDotNet.RepresentationModel.YamlNode, YamlDotNet.RepresentationModel.YamlNode> entry in (inNode as YamlDotNet.RepresentationModel.YamlMappingNode))
 				{
-					myHash[ParseNode(entry1.Key)] = ParseNode(entry1.Value);
+					myHash[ParseNode(entry.Key)] = ParseNode(entry.Value);
 				}
 				result = myHash;
 			}
@@ -61,9 +61,9 @@ namespace BooYaml
 				if (inNode is YamlDotNet.RepresentationModel.YamlSequenceNode)
 				{
 					var myList = new List();
-					foreach (YamlDotNet.RepresentationModel.YamlNode node1 in (inNode as YamlDotNet.RepresentationModel.YamlSequenceNode))
+					foreach (YamlDotNet.RepresentationModel.YamlNode node in (inNode as YamlDotNet.RepresentationModel.YamlSequenceNode))
 					{
-						myList.Add(ParseNode(node1));
+						myList.Add(ParseNode(node));
 					}
 					result = myList;
 				}
